@@ -92,11 +92,6 @@ namespace torneTec.HostCoreServer.Example
         public ConfigurationStatus Status { get; private set; }
 
         /// <summary>
-        /// Gets the working value whose properties are displayed, or null.
-        /// </summary>
-        public IWorkingValue ShownValue { get; private set; }
-
-        /// <summary>
         /// Accepts a selected item that names one of the adapter's contexts.
         /// </summary>
         public bool CanConfigure(object selectedItem)
@@ -127,19 +122,17 @@ namespace torneTec.HostCoreServer.Example
         }
 
         /// <summary>
-        /// Keeps the working value whose properties are displayed.
+        /// Nothing to do when the working value's properties are displayed.
         /// </summary>
         public void OnPropertyShow(IWorkingValue workingValue)
         {
-            this.ShownValue = workingValue;
         }
 
         /// <summary>
-        /// Forgets the working value whose properties are hidden.
+        /// Nothing to do when the working value's properties are hidden.
         /// </summary>
         public void OnPropertyHide(IWorkingValue workingValue)
         {
-            this.ShownValue = null;
         }
 
         /// <summary>
